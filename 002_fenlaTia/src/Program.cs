@@ -61,8 +61,8 @@ namespace fenlaTia
                 XmlDocument Xmlinfo = new XmlDocument();
         
                 string Spath = System.Windows.Forms.Application.StartupPath;
-                Xmlinfo.Load(Spath + @"\config.xml");
-                XmlNodeList nodeList = Xmlinfo.SelectSingleNode("Config").ChildNodes;
+                Xmlinfo.Load(Spath + @"\codelicense.xml");
+                XmlNodeList nodeList = Xmlinfo.SelectSingleNode("Codesk").ChildNodes;
 
                 XmlNode xn = null;
 

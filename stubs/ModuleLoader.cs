@@ -1,0 +1,12 @@
+// Stand-in for the runtime that hides the program's own strings. It holds no decoder and no
+// plain text: each string reads as a placeholder that names its id.
+namespace Support.Runtime
+{
+    public static class ModuleLoader
+    {
+        public static string ReadEncryptedString(int id)
+        {
+            return "[hidden string " + id + "]";
+        }
+    }
+}
