@@ -21,7 +21,7 @@ namespace fenlaTia
         /// <summary>
         /// 本地更新列表（序列化的 Config），在程序目录下
         /// </summary>
-        public const string FileListName = "UpdateList.xml";
+        const string FileListName = "UpdateList.xml";
 
         #endregion
 
