@@ -45,9 +45,9 @@ namespace Tests
                 {
                     context = server.GetContext();
                 }
-                catch (HttpListenerException)
+                catch (Exception)
                 {
-                    return;
+                    return; // the listener was closed
                 }
                 string body;
                 if (!served.TryGetValue(context.Request.Url.AbsolutePath, out body))
