@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using fenlaTia;
@@ -49,6 +50,28 @@ namespace Tests
 
             Assert.StartsWith("MessageBoxForm", seen.Single());
             Assert.False(restore.IsDisposed);
+        }
+
+        [Fact]
+        public void AFailedRestoreIsReportedAndTheFormStaysOpen()
+        {
+            string folder = Windows.NewStartFolder();
+            // The settings file's name and root element are hidden strings: the stand-in's placeholders.
+            string settings = folder + "hidden_string_4346";
+            File.WriteAllText(settings, "<hidden_string_4366><s>127.0.0.1</s><d>db</d><u>sa</u><p>pw</p></hidden_string_4366>");
+            try
+            {
+                var seen = Windows.RunApart(folder, DialogResult.OK, "restore", Path.Combine(folder, "db.bak"));
+
+                Assert.Equal("open", seen.First());
+                Assert.Contains("cannot be reached", seen.Last());
+                Assert.Equal(2, seen.Count);
+            }
+            finally
+            {
+                File.Delete(settings);
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -126,7 +126,8 @@ namespace Tests
 
         /// <summary>
         /// The scenarios that RunApart starts: "start" runs the program's Main, "second" runs it while
-        /// another instance holds the single-instance mutex, "update URL" runs AutoUpdater.Update.
+        /// another instance holds the single-instance mutex, "update URL" runs AutoUpdater.Update, "restore FILE"
+        /// clicks OK in Data_RestoreFrm with that backup file.
         /// </summary>
         static void Main(string[] args)
         {
@@ -136,6 +137,16 @@ namespace Tests
             if (args[1] == "update")
             {
                 action = () => new fenlaTia.AutoUpdater().Update(args[2]);
+            }
+            else if (args[1] == "restore")
+            {
+                action = () =>
+                {
+                    var restore = new fenlaTia.Data_RestoreFrm();
+                    restore.Controls.Find("txtpath", true)[0].Text = args[2];
+                    Click(restore, "btn_ok");
+                    Console.WriteLine(restore.IsDisposed ? "closed" : "open");
+                };
             }
             else
             {

@@ -55,18 +55,19 @@ namespace fenlaTia
         public static Config LoadConfig(string file)
         {
             var xs = new XmlSerializer(typeof (Config));
-            var sr = new StreamReader(file);
-            Config temp = xs.Deserialize(sr) as Config;
-            sr.Close();
-            return temp;
+            using (var sr = new StreamReader(file))
+            {
+                return xs.Deserialize(sr) as Config;
+            }
         }
 
         public void SaveConfig(string file)
         {
             var xs = new XmlSerializer(typeof (Config));
-            var sw = new StreamWriter(file);
-            xs.Serialize(sw, this);
-            sw.Close();
+            using (var sw = new StreamWriter(file))
+            {
+                xs.Serialize(sw, this);
+            }
             return;
         }
 

@@ -212,14 +212,14 @@ namespace fenlaTia
             if (objConn.State != ConnectionState.Open)
             {
                 this.OpenConnection();
-                sqlComm = new SqlCommand(strsql, objConn);
-                dr = sqlComm.ExecuteReader();
             }
+            sqlComm = new SqlCommand(strsql, objConn);
+            dr = sqlComm.ExecuteReader();
             return dr;
              }
-             catch (Exception)
+             catch (Exception e)
              {
-                 return null;
+                 throw new Exception("//********文件：DataBaseConn.cs////********方法： getDR(string strsql)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message.ToString());
              }
         }
     }

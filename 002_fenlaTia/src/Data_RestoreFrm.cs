@@ -107,18 +107,17 @@ namespace fenlaTia
                 // Overwrites the existing database of the same name.
                 rest.ReplaceDatabase = true;
                 rest.SQLRestore(srv);//还原到指定的SQLServer 
+                MessageBox.Show(ModuleLoader.ReadEncryptedString(4434));
+                this.Close();
             }
-            catch
+            catch (Exception ex)
             {
-                throw;
+                MessageBox.Show(ex.Message);
             }
             finally
             {
-                // Runs after success or an exception alike: disconnect, show the message, close
-                // the form.
+                // Runs after success or an exception alike.
                 srv.DisConnect();
-                MessageBox.Show(ModuleLoader.ReadEncryptedString(4434));
-                this.Close();
             }
         }
 

@@ -11,6 +11,9 @@ namespace fenlaTia
     {
         static IntPtr hHandle;
 
+        // Held in a field so that the single-instance mutex lives as long as the program runs.
+        static System.Threading.Mutex Mutex;
+
         /// <summary>
         /// 应用程序的主入口点。
         /// </summary>
@@ -23,7 +26,7 @@ namespace fenlaTia
 
             //软件自动版本更新
             Boolean SoftMutex;
-            System.Threading.Mutex Mutex = new System.Threading.Mutex(true, Application.ProductName, out SoftMutex);
+            Mutex = new System.Threading.Mutex(true, Application.ProductName, out SoftMutex);
             if (SoftMutex )
             {
                 ConnectedState Cs = new ConnectedState();
