@@ -1,6 +1,6 @@
 /* Stand-in for the Windows DLL wininet, with only InternetGetConnectedState: it reports a LAN
    connection when a network interface other than loopback is up. Built into libwininet.so beside
-   fenlaTia.exe; 002_fenlaTia/App.config maps the DLL's name to it. */
+   fenlaTia.exe; fenlaTia/App.config maps the DLL's name to it. */
 #include <ifaddrs.h>
 #include <net/if.h>
 #include <stddef.h>
