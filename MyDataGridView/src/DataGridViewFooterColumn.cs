@@ -20,7 +20,7 @@ namespace MyDataGridView
         /// <summary>
         /// 列尾DataGridView控件
         /// </summary>
-        private myDataGridView sender;
+        private myDataGridView ownerDataGridView;
         /// <summary>
         /// 统计类别
         /// </summary>
@@ -84,13 +84,13 @@ namespace MyDataGridView
         {
             get
             {
-                return sender;
+                return ownerDataGridView;
             }
             set
             {
                 // Only the reference is stored: this footer column is not added to the grid's own
                 // footer collection here, and the grid is neither redrawn nor notified.
-                sender = value;
+                ownerDataGridView = value;
             }
         }
     }
