@@ -40,21 +40,18 @@ namespace fenlaTia
             this.str_ConnStr = "";
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            String ss = Application.StartupPath;
-            xmlDoc.Load(ss+"\\SysConn.xml");//载入XML文件      
+            xmlDoc.Load(Application.StartupPath+"\\SysConn.xml");//载入XML文件      
             XmlNodeList xnl = xmlDoc.SelectSingleNode("SysConn").ChildNodes; //取节点SysConn的子节点
-            XmlNode xn = null;
-            
-            xn = xnl.Item(0);//ip
-            this.str_ConnStr += "server=" + xn.InnerText.ToString() + ";";
+            XmlNode xn = xnl.Item(0);//ip
+            this.str_ConnStr += "server=" + xn.InnerText + ";";
 
             xn = xnl.Item(1);//usr
-            this.str_ConnStr += "uid=" + xn.InnerText.ToString()+ ";";
+            this.str_ConnStr += "uid=" + xn.InnerText+ ";";
             
             xn = xnl.Item(2);// pwd
-            this.str_ConnStr += "pwd=" + xn.InnerText.ToString() +";";
+            this.str_ConnStr += "pwd=" + xn.InnerText +";";
             xn = xnl.Item(3);//database         
-            this.str_ConnStr += "database=" + xn.InnerText.ToString();
+            this.str_ConnStr += "database=" + xn.InnerText;
 
             string str_Conn="";
             try
@@ -68,7 +65,7 @@ namespace fenlaTia
             }
             catch (Exception e)
             {
-                throw new Exception("//********文件：DataBaseConn.cs////********方法：GetConnectionString()//********系统发生错误,从配置文件中读取变量错误////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message.ToString());
+                throw new Exception("//********文件：DataBaseConn.cs////********方法：GetConnectionString()//********系统发生错误,从配置文件中读取变量错误////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message);
             }
         }
 
@@ -93,7 +90,7 @@ namespace fenlaTia
             }
             catch (Exception e)
             {
-                throw new Exception("//********文件：DataBaseConn.cs////********方法： getDT(string Query)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message.ToString());
+                throw new Exception("//********文件：DataBaseConn.cs////********方法： getDT(string Query)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message);
             }
         }
 		public DataSet getDS(string Query)
@@ -116,7 +113,7 @@ namespace fenlaTia
 			}
 			catch (Exception e)
 			{
-                throw new Exception("//********文件：DataBaseConn.cs////********方法： getDT(string Query)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message.ToString());
+                throw new Exception("//********文件：DataBaseConn.cs////********方法： getDT(string Query)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message);
 			}
 		}
         public DataSet getDS2(String Query, String name)
@@ -140,7 +137,7 @@ namespace fenlaTia
             }
             catch (Exception e)
             {
-                throw new Exception("//********文件：DataBaseConn.cs////********方法： getDT(string Query)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message.ToString());
+                throw new Exception("//********文件：DataBaseConn.cs////********方法： getDT(string Query)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message);
             }
         }
 
@@ -159,7 +156,7 @@ namespace fenlaTia
             }
             catch (Exception e) 
             {
-                throw new Exception("//********文件：DataBaseConn.cs////********方法： getExec(string Query)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message.ToString());
+                throw new Exception("//********文件：DataBaseConn.cs////********方法： getExec(string Query)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message);
             }
         }
 
@@ -177,7 +174,7 @@ namespace fenlaTia
             }
             catch (Exception e)
             {
-                throw new Exception("//********文件：DataBaseConn.cs////********方法： OpenConnection()//********系统发生错误,打开数据库连接时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message.ToString());
+                throw new Exception("//********文件：DataBaseConn.cs////********方法： OpenConnection()//********系统发生错误,打开数据库连接时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message);
             }
         }
 
@@ -200,7 +197,7 @@ namespace fenlaTia
             catch(Exception ex)
             {
                 myTrans.Rollback();
-                throw new Exception("//********文件：DataBaseConn.cs////********方法： OpenConnection()//********系统发生错误,事务处理时发生异常////*******Source=" + ex.Source.ToString() + "///******" + "Message=" + ex.Message.ToString());           
+                throw new Exception("//********文件：DataBaseConn.cs////********方法： OpenConnection()//********系统发生错误,事务处理时发生异常////*******Source=" + ex.Source.ToString() + "///******" + "Message=" + ex.Message);           
             }
         }
  
@@ -219,7 +216,7 @@ namespace fenlaTia
              }
              catch (Exception e)
              {
-                 throw new Exception("//********文件：DataBaseConn.cs////********方法： getDR(string strsql)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message.ToString());
+                 throw new Exception("//********文件：DataBaseConn.cs////********方法： getDR(string strsql)//********系统发生错误,连接数据库或执行SQL语句时发生异常////*******Source=" + e.Source.ToString() + "///******" + "Message=" + e.Message);
              }
         }
     }

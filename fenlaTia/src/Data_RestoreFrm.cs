@@ -40,28 +40,26 @@ namespace fenlaTia
             }
 
             XmlDocument dom = new XmlDocument();
-            string str = Application.StartupPath;
-            dom.Load(str + ModuleLoader.ReadEncryptedString(4346));
+            dom.Load(Application.StartupPath + ModuleLoader.ReadEncryptedString(4346));
 
             // The settings are read by position: 0 server, 1 database, 2 user, 3 password.
             // Reordering the XML children changes their meaning.
             XmlNodeList nodelist = dom.SelectSingleNode(ModuleLoader.ReadEncryptedString(4366)).ChildNodes;
-            XmlNode node = null;
-            node = nodelist.Item(0);
-            string muri = node.InnerText.ToString();
+            XmlNode node = nodelist.Item(0);
+            string server = node.InnerText;
             node = nodelist.Item(1);
-            string database = node.InnerText.ToString();
+            string database = node.InnerText;
             node = nodelist.Item(2);
-            string username = node.InnerText.ToString();
+            string username = node.InnerText;
             node = nodelist.Item(3);
-            string pass = node.InnerText.ToString();
+            string password = node.InnerText;
 
             string filePath = this.txtpath.Text;
 
             SQLDMO.SQLServer srv = new SQLDMO.SQLServerClass();
             try
             {
-                srv.Connect(muri, username, pass);//连接到SQLServer
+                srv.Connect(server, username, password);//连接到SQLServer
                 SQLDMO.QueryResults qrproc = srv.EnumProcesses(-1);
 
                 int colPID = -1;
