@@ -68,7 +68,6 @@ namespace fenlaTia
             {
                 xs.Serialize(sw, this);
             }
-            return;
         }
 
         #endregion

@@ -14,8 +14,7 @@ namespace fenlaTia
         public bool IsConnected()
         {
             int Desc;
-            bool state = InternetGetConnectedState(out Desc, 0);
-            return state;
+            return InternetGetConnectedState(out Desc, 0);
         }
     }
 }

@@ -20,14 +20,13 @@ namespace fenlaTia
         [STAThread]
         static void Main()
         {
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
             //软件自动版本更新
-            Boolean SoftMutex;
-            Mutex = new System.Threading.Mutex(true, Application.ProductName, out SoftMutex);
-            if (SoftMutex )
+            Boolean createdNew;
+            Mutex = new System.Threading.Mutex(true, Application.ProductName, out createdNew);
+            if (createdNew )
             {
                 ConnectedState Cs = new ConnectedState();
                 if (Cs.IsConnected())    //判断是否可以连接到Internet  
